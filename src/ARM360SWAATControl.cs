@@ -256,6 +256,7 @@ namespace Zendano.ARM360.SWAATExtension
 
                 if (mainCommand.Trim().ToLower() == "edit")
                 {
+                    Edit_Button_Click(this, EventArgs.Empty);
                 }
             }
             catch
@@ -474,11 +475,7 @@ namespace Zendano.ARM360.SWAATExtension
                                     if (reader.GetOrdinal("FACILITYID") != -1)
                                         asset.InspectionID = (reader.GetValue(reader.GetOrdinal("FACILITYID"))).ToString();
 
-                                    // The layer name is lowered before it is compared, but the
-                                    // configured redline name is not. A redline name with capitals
-                                    // in the config therefore never matches here, and the domain
-                                    // lookup is skipped.
-                                    if (structureFS.Name.ToLower().Equals(_redlineMapLayerName))
+                                    if (structureFS.Name.ToLower().Equals(_redlineMapLayerName.ToLower()))
                                         asset.SubTypeValue = DomainHelpersClass.GetDomainValue(structureFS, "ElementType", (reader.GetValue(reader.GetOrdinal("ElementType"))).ToString());
 
                                     asset.AssetGeometry = reader.GetGeometry();
@@ -521,7 +518,7 @@ namespace Zendano.ARM360.SWAATExtension
                                 distance = assetTemp.AssetGeometry.Distance(geom);
 
                                 //Translate coded val
-                                if (layerNameTemp.ToLower().Equals(_redlineMapLayerName))
+                                if (layerNameTemp.ToLower().Equals(_redlineMapLayerName.ToLower()))
                                 {
                                     //Redline, get domain coded values directly.
 
