@@ -50,6 +50,8 @@ namespace Zendano.ARM360.SWAATExtension.Tests
 
         protected void Start()
         {
+            if (Host != null)
+                Host.Dispose();
             Host = new HostWindow(Cache);
         }
 
