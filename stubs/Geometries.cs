@@ -134,7 +134,8 @@ namespace ESRI.ArcGIS.Mobile.Geometries
         {
             if (!IsValid)
                 return Factory.CreatePolygon();
-            return Factory.CreatePolygon(ToNtsCoordinates().Concat(new[] { ToNtsCoordinates()[0] }).ToArray());
+            Nts.Coordinate[] ring = ToNtsCoordinates();
+            return Factory.CreatePolygon(ring.Concat(new[] { ring[0] }).ToArray());
         }
     }
 
