@@ -12,6 +12,7 @@ namespace Zendano.ARM360.SWAATExtension.Example
         {
             MobileCache cache = new MobileCache(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SampleCache.xml"));
             cache.Open();
+            Application.ThreadException += (sender, e) => MessageBox.Show(e.Exception.Message);
             Application.Run(new HostWindow(cache));
         }
     }
