@@ -70,7 +70,8 @@ namespace ESRI.ArcGIS.Mobile.WinForms
             if (points.Length == 1)
                 graphics.FillEllipse(brush, points[0].X - 4, points[0].Y - 4, 8, 8);
             else if (points.Length > 1)
-                graphics.DrawLines(new Pen(brush, 2), points);
+                using (Pen pen = new Pen(brush, 2))
+                    graphics.DrawLines(pen, points);
         }
     }
 
