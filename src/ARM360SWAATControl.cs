@@ -522,7 +522,7 @@ namespace Zendano.ARM360.SWAATExtension
                                 {
                                     //Redline, get domain coded values directly.
 
-                                    FeatureSource SWAATLayer = MapHelpers.GetFeatureLayerFromMap(_mobileCacheList, "SWAAT");
+                                    FeatureSource SWAATLayer = MapHelpers.GetFeatureLayerFromMap(_mobileCacheList, _swaatMapLayerName);
 
                                     foreach (DataRow dr in SWAATLayer.Subtypes.Rows)
                                         if (dr["Value"].Equals(assetTemp.SubTypeValue))

@@ -177,6 +177,8 @@ namespace Zendano.ARM360.SWAATExtension
                 // Notes
                 if (NotesTextBox.Text.Trim().Length > 0)
                     _feature["NOTES"] = NotesTextBox.Text.Trim();
+                else
+                    _feature["NOTES"] = DBNull.Value;
 
                 return_val = 1;
                 Close();
