@@ -7,7 +7,6 @@ namespace Zendano.ARM360.SWAATExtension
     {
         #region Public Properties
         public string SelectedLayer { get { return this._selectedLayer; } }
-        public int return_val = 0;
         #endregion
 
         #region Private Properties
@@ -32,7 +31,6 @@ namespace Zendano.ARM360.SWAATExtension
         private void OkButton_Click(object sender, System.EventArgs e)
         {
             _selectedLayer = LayerListBox.SelectedItem.ToString();
-            return_val = 1;
             Close();
         }
 
