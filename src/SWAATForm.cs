@@ -99,11 +99,10 @@ namespace Zendano.ARM360.SWAATExtension
         private void OkButton_Click(object sender, System.EventArgs e)
         {
             int assetId = 0;
-            string s;
-            string[] t;
+            string identityName;
+            string[] identityNameParts;
             if (ValidateData())
             {
-                assetId = 0;
                 if (_asset != null)
                 {
                     assetId = _asset.SubTypeCode;
@@ -116,9 +115,9 @@ namespace Zendano.ARM360.SWAATExtension
                 }
 
                 // Inspector
-                s = System.Security.Principal.WindowsIdentity.GetCurrent().Name;
-                t = s.Split('\\');
-                _feature["INSPECTOR"] = t[(t.Length - 1)];
+                identityName = System.Security.Principal.WindowsIdentity.GetCurrent().Name;
+                identityNameParts = identityName.Split('\\');
+                _feature["INSPECTOR"] = identityNameParts[(identityNameParts.Length - 1)];
 
                 // Inspection Date
                 _feature["INSPECTIONDATE"] = DateTime.Now;
@@ -194,10 +193,10 @@ namespace Zendano.ARM360.SWAATExtension
         {
             try
             {
-                bool @bool = (NoStructuralDefectsCheckBox.Checked == false);
-                StructuralDefect1ComboBox.Enabled = @bool;
-                StructuralDefect2ComboBox.Enabled = @bool;
-                StructuralDefect3ComboBox.Enabled = @bool;
+                bool defectsEnabled = (NoStructuralDefectsCheckBox.Checked == false);
+                StructuralDefect1ComboBox.Enabled = defectsEnabled;
+                StructuralDefect2ComboBox.Enabled = defectsEnabled;
+                StructuralDefect3ComboBox.Enabled = defectsEnabled;
                 if (StructuralDefect1ComboBox.Enabled == false)
                     StructuralDefect1ComboBox.SelectedIndex = -1;
                 if (StructuralDefect2ComboBox.Enabled == false)
@@ -213,10 +212,10 @@ namespace Zendano.ARM360.SWAATExtension
         {
             try
             {
-                bool @bool = (NoFunctionalDefectsCheckBox.Checked == false);
-                FunctionalDefect1ComboBox.Enabled = @bool;
-                FunctionalDefect2ComboBox.Enabled = @bool;
-                FunctionalDefect3ComboBox.Enabled = @bool;
+                bool defectsEnabled = (NoFunctionalDefectsCheckBox.Checked == false);
+                FunctionalDefect1ComboBox.Enabled = defectsEnabled;
+                FunctionalDefect2ComboBox.Enabled = defectsEnabled;
+                FunctionalDefect3ComboBox.Enabled = defectsEnabled;
                 if (FunctionalDefect1ComboBox.Enabled == false)
                     FunctionalDefect1ComboBox.SelectedIndex = -1;
                 if (FunctionalDefect2ComboBox.Enabled == false)
@@ -281,7 +280,6 @@ namespace Zendano.ARM360.SWAATExtension
                 DomainHelpersClass.LoadDomainValues(this.FunctionalDefect1ComboBox, _feature.FeatureSource, "F1", assetTypeCode);
                 DomainHelpersClass.LoadDomainValues(this.FunctionalDefect2ComboBox, _feature.FeatureSource, "F2", assetTypeCode);
                 DomainHelpersClass.LoadDomainValues(this.FunctionalDefect3ComboBox, _feature.FeatureSource, "F3", assetTypeCode);
-                DomainHelpersClass.LoadDomainValues(this.InspectionActionComboBox, _feature.FeatureSource, "INSPECTIONACTION", assetTypeCode);
                 DomainHelpersClass.LoadDomainValues(this.InspectionActionComboBox, _feature.FeatureSource, "INSPECTIONACTION", assetTypeCode);
 
                 InspectionTypeComboBox.Text = DomainHelpersClass.GetDomainValue(_feature.FeatureSource, "INSPECTIONTYPE", _feature["INSPECTIONTYPE"].ToString(), assetTypeCode);
