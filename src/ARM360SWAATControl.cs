@@ -214,7 +214,7 @@ namespace Zendano.ARM360.SWAATExtension
         public void EditFeature(FeatureDataRow ftrDataRow)
         {
             // The table name must match the configured layer name exactly, case included.
-            if (string.Equals(ftrDataRow.FeatureSource.Name.ToString(), _swaatMapLayerName))
+            if (string.Equals(ftrDataRow.FeatureSource.Name, _swaatMapLayerName))
             {
                 SWAATForm frm = new SWAATForm(ftrDataRow, null);
                 // The map action is cancelled before the modal form opens, so no further selection
@@ -227,7 +227,7 @@ namespace Zendano.ARM360.SWAATExtension
                     System.Windows.Forms.MessageBox.Show("SWAAT feature has been updated.");
                 }
             }
-            else if (string.Equals(ftrDataRow.FeatureSource.Name.ToString(), _redlineMapLayerName))
+            else if (string.Equals(ftrDataRow.FeatureSource.Name, _redlineMapLayerName))
             {
                 RedlineForm frm = new RedlineForm(ftrDataRow);
                 frm.LoadForm();
@@ -319,7 +319,6 @@ namespace Zendano.ARM360.SWAATExtension
                 if (swaatFeature == null)
                     throw new Exception("[MISSING LAYER] Unable to locate the map layer named '" + _swaatMapLayerName + "'.");
 
-                GeometryType geomType = swaatFeature.GeometryType;
                 // Both add tools always sketch a point, whatever the layer's own geometry type is.
                 this.SetupSketchAction(GeometryType.Point);
                 this._currentEditLayer = this._swaatMapLayerName;
@@ -341,7 +340,6 @@ namespace Zendano.ARM360.SWAATExtension
                 if (redlineFeature == null)
                     throw new Exception("[MISSING LAYER] Unable to locate the map layer named '" + _redlineMapLayerName + "'.");
 
-                GeometryType geomType = redlineFeature.GeometryType;
                 this.SetupSketchAction(GeometryType.Point);
                 // The edit layer is set after the sketch geometry, but the handler reads it only
                 // when the geometry changes, so it is in place before the first vertex.
@@ -423,7 +421,7 @@ namespace Zendano.ARM360.SWAATExtension
                 FeatureDataTable fdt = fs.GetDataTable();
                 FeatureDataRow row = fdt.NewRow();
 
-                Geometry g = _sketchLayer.Geometry as Geometry;
+                Geometry g = _sketchLayer.Geometry;
                 #region SWAAT Feature Edit
                 if (_currentEditLayer.Trim().ToLower().Equals(_swaatMapLayerName.Trim().ToLower()))
                 {
@@ -431,8 +429,6 @@ namespace Zendano.ARM360.SWAATExtension
                     //have the point - find what layers touch the point
                     Envelope env = new Envelope(g.Extent.Center, 100, 100);
                     QueryFilter filter = new QueryFilter(env, GeometricRelationshipType.Intersects);
-
-                    List<string> listLayerNames = new List<string>();
 
                     // Structure, swale/ditch and pipe layer names are merged into one list, and a
                     // layer named in more than one setting is queried once per listing. Each
@@ -447,12 +443,9 @@ namespace Zendano.ARM360.SWAATExtension
                     string str_pipesLyrs = Configuration.GetStringProperty("PipesLayerNameList");
                     lst_structureLyrs.AddRange(str_pipesLyrs.Split(',').ToList());
 
-                    foreach(string layerName in lst_structureLyrs)
-                        listLayerNames.Add(layerName);
-                    
                     Dictionary<string, List<SWAATAsset>> dicResults = new Dictionary<string, List<SWAATAsset>>();
 
-                    foreach (string layerName in listLayerNames)
+                    foreach (string layerName in lst_structureLyrs)
                     {
                         FeatureSource structureFS = MapHelpers.GetFeatureLayerFromMap(_mobileCacheList, layerName);
                         if (structureFS != null)
@@ -681,11 +674,11 @@ namespace Zendano.ARM360.SWAATExtension
                 // to neither layer. Any later SWAAT or redline tables are then skipped.
                 foreach (FeatureDataTable fdt in tables)
                 {
-                    if (string.Equals(fdt.TableName.ToString(), _swaatMapLayerName))
+                    if (string.Equals(fdt.TableName, _swaatMapLayerName))
                     {
                         DeleteSWAAT(fdt);
                     }
-                    else if (string.Equals(fdt.TableName.ToString(), _redlineMapLayerName))
+                    else if (string.Equals(fdt.TableName, _redlineMapLayerName))
                     {
                         DeleteRedline(fdt);
                     }
