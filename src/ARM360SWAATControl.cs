@@ -435,22 +435,22 @@ namespace Zendano.ARM360.SWAATExtension
                     // setting is split on commas without trimming, so a name written with a space
                     // after a comma must carry that space in the map too.
                     string str_structureLyrs = Configuration.GetStringProperty("StructureLayerNameList");
-                    List<string> lst_structureLyrs = str_structureLyrs.Split(',').ToList();
+                    List<string> lst_assetLyrs = str_structureLyrs.Split(',').ToList();
 
                     string str_swlLyrs = Configuration.GetStringProperty("SwaleOrDitchLayerNameList");
-                    lst_structureLyrs.AddRange(str_swlLyrs.Split(',').ToList());
+                    lst_assetLyrs.AddRange(str_swlLyrs.Split(',').ToList());
 
                     string str_pipesLyrs = Configuration.GetStringProperty("PipesLayerNameList");
-                    lst_structureLyrs.AddRange(str_pipesLyrs.Split(',').ToList());
+                    lst_assetLyrs.AddRange(str_pipesLyrs.Split(',').ToList());
 
                     Dictionary<string, List<SWAATAsset>> dicResults = new Dictionary<string, List<SWAATAsset>>();
 
-                    foreach (string layerName in lst_structureLyrs)
+                    foreach (string layerName in lst_assetLyrs)
                     {
-                        FeatureSource structureFS = MapHelpers.GetFeatureLayerFromMap(_mobileCacheList, layerName);
-                        if (structureFS != null)
+                        FeatureSource assetFS = MapHelpers.GetFeatureLayerFromMap(_mobileCacheList, layerName);
+                        if (assetFS != null)
                         {
-                            using (FeatureDataReader reader = structureFS.GetDataReader(filter, null))
+                            using (FeatureDataReader reader = assetFS.GetDataReader(filter, null))
                             {
                                 while (reader.Read())
                                 {
@@ -468,8 +468,8 @@ namespace Zendano.ARM360.SWAATExtension
                                     if (reader.GetOrdinal("FACILITYID") != -1)
                                         asset.InspectionID = (reader.GetValue(reader.GetOrdinal("FACILITYID"))).ToString();
 
-                                    if (structureFS.Name.ToLower().Equals(_redlineMapLayerName.ToLower()))
-                                        asset.SubTypeValue = DomainHelpersClass.GetDomainValue(structureFS, "ElementType", (reader.GetValue(reader.GetOrdinal("ElementType"))).ToString());
+                                    if (assetFS.Name.ToLower().Equals(_redlineMapLayerName.ToLower()))
+                                        asset.SubTypeValue = DomainHelpersClass.GetDomainValue(assetFS, "ElementType", (reader.GetValue(reader.GetOrdinal("ElementType"))).ToString());
 
                                     asset.AssetGeometry = reader.GetGeometry();
 
@@ -479,48 +479,48 @@ namespace Zendano.ARM360.SWAATExtension
                         }
                     }
 
-                    String layerNameTemp = "";
+                    String selectedLayerName = "";
                     // With hits in two or more layers the user picks the layer. With one, that
-                    // layer is used directly. With none, layerNameTemp stays empty, the block
+                    // layer is used directly. With none, selectedLayerName stays empty, the block
                     // below is skipped, and nothing is added and no message is shown.
                     if (dicResults.Keys.Count > 1)
                     {
                         SWAATPickerForm frm = new SWAATPickerForm(dicResults.Keys.ToList<string>());
                         frm.ShowDialog();
-                        layerNameTemp = frm.SelectedLayer;
+                        selectedLayerName = frm.SelectedLayer;
                     }
                     else if (dicResults.Keys.Count > 0)
-                        layerNameTemp = dicResults.Keys.ToArray()[0];
+                        selectedLayerName = dicResults.Keys.ToArray()[0];
 
 
-                    SWAATAsset assetTemp = new SWAATAsset();
+                    SWAATAsset nearestAsset = new SWAATAsset();
                     // Starting at double.MaxValue means the first asset is always taken as the
                     // nearest. A later asset replaces it only when it is strictly closer, so on a
                     // tie the first one read wins.
                     double distance= double.MaxValue;
 
 
-                    if (!string.IsNullOrEmpty(layerNameTemp))
+                    if (!string.IsNullOrEmpty(selectedLayerName))
                     {
-                        foreach (SWAATAsset asset in dicResults[layerNameTemp])
+                        foreach (SWAATAsset asset in dicResults[selectedLayerName])
                         {
                             if (asset.AssetGeometry.Distance(geom) < distance)
                             {
                                 // closer point
-                                assetTemp = asset;
-                                distance = assetTemp.AssetGeometry.Distance(geom);
+                                nearestAsset = asset;
+                                distance = nearestAsset.AssetGeometry.Distance(geom);
 
                                 //Translate coded val
-                                if (layerNameTemp.ToLower().Equals(_redlineMapLayerName.ToLower()))
+                                if (selectedLayerName.ToLower().Equals(_redlineMapLayerName.ToLower()))
                                 {
                                     //Redline, get domain coded values directly.
 
                                     FeatureSource SWAATLayer = MapHelpers.GetFeatureLayerFromMap(_mobileCacheList, _swaatMapLayerName);
 
                                     foreach (DataRow dr in SWAATLayer.Subtypes.Rows)
-                                        if (dr["Value"].Equals(assetTemp.SubTypeValue))
+                                        if (dr["Value"].Equals(nearestAsset.SubTypeValue))
                                         {
-                                            assetTemp.SubTypeCode = int.Parse(dr["Code"].ToString());
+                                            nearestAsset.SubTypeCode = int.Parse(dr["Code"].ToString());
                                             break;
                                         }
                                     
@@ -530,27 +530,27 @@ namespace Zendano.ARM360.SWAATExtension
                                     //Work from struct layer.  Replication of SWAAT tool val calc
 
                                     //Structure
-                                    if (str_structureLyrs.Contains(layerNameTemp))
+                                    if (str_structureLyrs.Contains(selectedLayerName))
                                     {
-                                        assetTemp.SubTypeCode = 1;
+                                        nearestAsset.SubTypeCode = 1;
                                     }
                                     //Linear
-                                    else if (str_swlLyrs.Contains(layerNameTemp))
+                                    else if (str_swlLyrs.Contains(selectedLayerName))
                                     {
-                                        assetTemp.SubTypeCode = 1;
+                                        nearestAsset.SubTypeCode = 1;
                                     }
                                     else
                                     {
                                         //Pipe
-                                       assetTemp.SubTypeCode = 1;
+                                       nearestAsset.SubTypeCode = 1;
                                     } 
                                 }
                             }
                         }
 
-                        // assetTemp is still a fresh, empty asset when no candidate was chosen, so
+                        // nearestAsset is still a fresh, empty asset when no candidate was chosen, so
                         // a null geometry here means no asset was found.
-                        if (assetTemp.AssetGeometry == null)
+                        if (nearestAsset.AssetGeometry == null)
                         {
                             MessageBox.Show("No asset found.  You must select an asset for inspection.  If asset needs to be mapped, use the redline tool.");
                             return;
@@ -560,12 +560,12 @@ namespace Zendano.ARM360.SWAATExtension
                             // A point asset's own location becomes the inspection location,
                             // snapping the inspection onto the structure. For lines and polygons
                             // the sketched point is kept.
-                            if (assetTemp.AssetGeometry.GeometryType == GeometryType.Point)
-                                row.Geometry = assetTemp.AssetGeometry;
+                            if (nearestAsset.AssetGeometry.GeometryType == GeometryType.Point)
+                                row.Geometry = nearestAsset.AssetGeometry;
                             else
                                 row.Geometry = g;
 
-                            SWAATForm frm = new SWAATForm(row, assetTemp);
+                            SWAATForm frm = new SWAATForm(row, nearestAsset);
                             frm.ShowDialog();
 
                             // The row is added to the table and saved only when the form returns
@@ -692,9 +692,9 @@ namespace Zendano.ARM360.SWAATExtension
             }
         }
 
-        private void DeleteRedline(FeatureDataTable _fldt)
+        private void DeleteRedline(FeatureDataTable fdt)
         {
-            if (_fldt.Rows.Count == 0)
+            if (fdt.Rows.Count == 0)
                 return;
 
             // The map action is cancelled before the dialog appears, so the selection cannot fire
@@ -705,9 +705,9 @@ namespace Zendano.ARM360.SWAATExtension
             {
                 // Only the first selected row is deleted, even when the point tolerance selected
                 // several features.
-                _fldt.Rows[0].Delete();
+                fdt.Rows[0].Delete();
 
-                _fldt.SaveInFeatureSource();
+                fdt.SaveInFeatureSource();
                 MessageBox.Show("Redline Point feature has been deleted.");
             }
             // Handlers are cleared whether or not the user confirms, so another delete needs a
@@ -715,18 +715,18 @@ namespace Zendano.ARM360.SWAATExtension
             ClearSelectionEvents();
         }
 
-        private void DeleteSWAAT(FeatureDataTable _fldt)
+        private void DeleteSWAAT(FeatureDataTable fdt)
         {
-            if (_fldt.Rows.Count == 0)
+            if (fdt.Rows.Count == 0)
                 return;
 
             _map.MapAction.Cancel();
             DialogResult result = MessageBox.Show("Delete SWAAT feature?", "Delete SWAAT Feature", MessageBoxButtons.YesNo);
             if (result == DialogResult.Yes)
             {
-                _fldt.Rows[0].Delete();
+                fdt.Rows[0].Delete();
 
-                _fldt.SaveInFeatureSource();
+                fdt.SaveInFeatureSource();
                 MessageBox.Show("SWAAT feature has been deleted.");
             }
             ClearSelectionEvents();
